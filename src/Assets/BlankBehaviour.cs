@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class BlankBehaviour : MonoBehaviour {
+
+  void Start () {
+  
+  }
+  
+
+  void Update () {
+  
+  }
+}
