@@ -1,12 +1,10 @@
 // The Unity player's part: builds a screen's scene around its script, runs it and clicks a button.
-// Run as: dotnet run -- SCRIPT [BUTTON [SCORE HIGHSCORE]]
 using System;
 using System.Linq;
 using UnityEngine;
 
 public class Host {
-  // Loads the scene of a screen: the main camera carries the script, whose sky and ground
-  // are blank sprites of the game's sizes.
+  // Loads a screen's scene: the camera carries the script; sky and ground are blank sprites.
   public static GameObject Load(string script)
   {
     GameObject.scene.Clear();
@@ -42,8 +40,8 @@ public class Host {
     }
     var camera = Load(args[0]);
     Console.WriteLine("camera size: " + camera.GetComponent<Camera>().orthographicSize);
-    foreach (var sky in GameObject.scene.Where(g => g.transform.parent != null))
-      Console.WriteLine("sky at: " + sky.transform.position.x + ", " + sky.transform.position.y);
+    foreach (var tile in GameObject.scene.Where(g => g.transform.position.y != 0))
+      Console.WriteLine("copy at: " + tile.transform.position.x + ", " + tile.transform.position.y);
     foreach (var text in GUI.drawn)
       Console.WriteLine("drawn: " + text);
     if (args.Length > 1)

@@ -74,7 +74,7 @@ namespace UnityEngine {
     public static Vector2 operator /(Vector2 v, float d) => new Vector2(v.x / d, v.y / d);
   }
   public struct Vector3 {
-    public float x, y, z;
+    public float x, y;
     public Vector3(float x, float y)
     {
       this.x = x;
@@ -85,21 +85,19 @@ namespace UnityEngine {
     public static Quaternion identity;
   }
   public struct Rect {
-    public float x, y, width, height;
+    public float width, height;
     public Rect(float x, float y, float width, float height)
     {
-      this.x = x;
-      this.y = y;
       this.width = width;
       this.height = height;
     }
   }
   public struct Color {
-    public float r, g, b, a;
+    public float g, a;
     public static Color green => new Color { g = 1, a = 1 };
   }
-  public enum TextAnchor { UpperLeft, UpperCenter, UpperRight }
-  public enum FontStyle { Normal, Bold }
+  public enum TextAnchor { UpperCenter, UpperRight }
+  public enum FontStyle { Bold }
 
   public static class Mathf {
     public static int CeilToInt(float f) => (int)Math.Ceiling(f);

@@ -2,10 +2,10 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// One class, so that the two screens, which share the engine's static state, never run at once.
+// One class: the screens share the engine's static state.
 public class ScreenTests {
   [Fact]
-  public void MainMenuLaysTheSkyAndStartsTheGame()
+  public void MainMenuLaysTheBackgroundAndStartsTheGame()
   {
     var camera = Host.Load("MainMenu");
     Assert.Equal(3.12, camera.GetComponent<Camera>().orthographicSize, 2);
@@ -17,6 +17,7 @@ public class ScreenTests {
       Assert.Equal(-4.16 + i * 2.88, sky[i].transform.position.x, 2);
       Assert.Equal(3.12, sky[i].transform.position.y, 2);
     }
+    Assert.Equal(4, GameObject.scene.Count(g => g.transform.position.y < -1.99));
     Assert.Equal(new[] { "Flappy Bird", "Start", "Exit" }, GUI.drawn);
     Host.Click(camera, "Start");
     Assert.Equal("Oyun", Application.loadedLevelName);
@@ -28,6 +29,7 @@ public class ScreenTests {
     PlayerPrefs.SetInt("skor", 7);
     PlayerPrefs.SetInt("YuksekSkor", 12);
     var camera = Host.Load("GameOverScreen");
+    Assert.Equal(4, GameObject.scene.Count(g => g.transform.position.y < -1.99));
     Assert.Equal("Score : 7\nHigh Score : 12", GUI.drawn[0]);
     Host.Click(camera, "Exit");
     Assert.True(Application.hasQuit);

@@ -44,6 +44,7 @@ public class GameOverScreen : MonoBehaviour {
 
       gokyuzuObjeleri[i] = (Instantiate(gokyuzu, new Vector3(objeOlusturmaX, kameraUnityEbatlar.y), Quaternion.identity) as GameObject).GetComponent<Transform>();
       gokyuzuObjeleri[i].parent = gokyuzuParent;
+      toprakObjeleri[i] = (Instantiate(toprak, new Vector3(transform.position.x - kameraUnityEbatlar.x + (i * toprakUnityEbatlar.x), kameraUnityEbatlar.y - gokyuzuUnityEbatlar.y), Quaternion.identity) as GameObject).GetComponent<Transform>();
     }
 
   }
